@@ -71,14 +71,8 @@ namespace UnityEngine {
 	}
 
 #pragma warning disable 660, 661
-	public struct Vector3 {
-		public float x, y, z;
-
-		public Vector3(float x, float y, float z) {
-			this.x = x;
-			this.y = y;
-			this.z = z;
-		}
+	public struct Vector3(float x, float y, float z) {
+		public float x = x, y = y, z = z;
 
 		public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
 		public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
