@@ -40,7 +40,7 @@ public class onClickHalo : MonoBehaviour {
 				maxSize = false;
 			}
 			time = Time.time + timeSet;
-			if (plane.localScale == new Vector3(0,0,0)) {
+			if (plane.localScale == Vector3.zero) {
 				plane.active = false;
 				// Resets the grow phase for the next click.
 				maxSize = true;

@@ -73,6 +73,7 @@ namespace UnityEngine {
 #pragma warning disable 660, 661
 	public struct Vector3(float x, float y, float z) {
 		public float x = x, y = y, z = z;
+		public static readonly Vector3 zero = new Vector3(0, 0, 0);
 
 		public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
 		public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
